@@ -28,7 +28,7 @@ namespace GridViewCountGeneration
         {
             // The STA attribute on Main is required because WPF windows only run on a
             // single-threaded apartment thread.
-            GridViewCountGeneration.App app = new GridViewCountGeneration.App();
+            App app = new App();
             app.InitializeComponent();
             app.Run();
         }
